@@ -14,7 +14,7 @@ using System.IO.Ports;
 using System.Windows.Forms;
 
 using LPU_TalteVia_Remote.DataAndService;
-using LPU_TalteVia_Remote.DataAndService.Ds;
+using static LPU_TalteVia_Remote.DataAndService.Ds;
 
 using static LPU_TalteVia_Remote.DataAndService.Ds.SER_PORT_OPTION_TXT;
 

@@ -11,7 +11,6 @@ using LPU_TalteVia_Remote.DataModels;
 using LPU_TalteVia_Remote.DataAndService;
 using LPU_TalteVia_Remote.UserInteractionResponses;
 using System.IO.Ports;
-using LPU_TalteVia_Remote.Controls;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 

@@ -12,7 +12,6 @@ using System.Reflection;  // PropInfo or Reflection
 using System.IO; //File stream
 using System.Runtime.InteropServices;
 using LPU_TalteVia_Remote.DataAndService;   //  LPU_PARAM_INDEXES
-using LPU_TalteVia_Remote.PasswordProtect;  //  
 using LPU_TalteVia_Remote.DataModels;      //  
 using LPU_TalteVia_Remote.CustomFormControls;    // FontSelection Menu
 using System.Threading.Tasks;   // Task.Run

@@ -10,11 +10,9 @@ using System.Text;
 using LPU_TalteVia_Remote.Forms;
 using LPU_TalteVia_Remote.DataAndService;
 using static LPU_TalteVia_Remote.DataAndService.DataSetup;
-using static LPU_TalteVia_Remote.DataAndService.MyStaticMethods;
 using static LPU_TalteVia_Remote.DataAndService.SPC;
 using static LPU_TalteVia_Remote.DataAndService.Ds;
 using static System.String;
-using PIDInfo;
 
 namespace LPU_TalteVia_Remote.Forms
 {

@@ -11,7 +11,7 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using LPU_TalteVia_Remote.DataAndService;
-using LPU_TalteVia_Remote.DataAndService.Ds;
+using static LPU_TalteVia_Remote.DataAndService.Ds;
 using LPU_TalteVia_Remote.CustomFormControls;
 using LPU_TalteVia_Remote.DataModels;
 

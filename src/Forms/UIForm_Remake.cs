@@ -424,12 +424,14 @@ namespace LPU_TalteVia_Remote.Forms
         {
             CurrencyManager dgvCurrency = (CurrencyManager)dgv.BindingContext[CtrlDataSrc];
             dgvCurrency.SuspendBinding();
-            for (Int32 i = 0; i < 8; ++i)
-            {//The [new] CELL has been selected in the combobox , so we loop over all and switch the visible attribut=te to false
-                dgv.Rows[i].Visible = false;
-            }
+            //The selected row is shown and made current before the others are hidden: Mono refuses to hide the row at the
+            //currency position even while binding is suspended, and scrolls wrongly to a current row that follows hidden rows.
             dgv.Rows[SelIdx].Visible = true;//We switch hte visible (only visible one) to the one now selected in combobos.
             dgv.CurrentCell = dgv.Rows[SelIdx].Cells[0];
+            for (Int32 i = 0; i < 8; ++i)
+            {//The [new] CELL has been selected in the combobox , so we loop over all others and switch the visible attribut=te to false
+                if (i != SelIdx) dgv.Rows[i].Visible = false;
+            }
             dgvCurrency.Position = SelIdx;
             dgvCurrency.ResumeBinding();
         }
