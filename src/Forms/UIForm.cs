@@ -577,6 +577,7 @@ namespace LPU_TalteVia_Remote.Forms
 
                 ToolStripMenuItem_LPU_COMMANDS.Enabled = false;
 
+                LblStatusStrip_CONNECTION_STAT_INDICATOR.Text = "DISCONNECTED";
                 PicBoxStatusStrip_CONNECTION_STAT_INDICATOR.Image = Properties.Resources.SerCOM_Status_Disconnected;
                 PicBoxStatusStrip_CONNECTION_STAT_INDICATOR.BackgroundImageLayout = ImageLayout.Stretch;
                 toolTip_writeSett.SetToolTip(PicBoxStatusStrip_CONNECTION_STAT_INDICATOR, "SERIAL PORT CLOSED. CLICK \"Connect Serial COM\" TO CONNECT");

@@ -458,6 +458,11 @@ namespace LPU_TalteVia_Remote.Forms
             ResetDGVGrfxAttribs_DGVAlgPConfig();
             ResetDGVGrfxAttribs_DGVRlyConfig();
 
+            //MONO BINDS THE COLUMNS OF A PLAIN LIST READ-ONLY; THE SETTINGS ARE EDITED IN PLACE.
+            foreach (DataGridView dgv in new DataGridView[] { DGVZonesConfig, DGVAlgPConfig, DGVRlyConfig })
+                foreach (DataGridViewColumn col in dgv.Columns)
+                    col.ReadOnly = false;
+
             //THEN WE SHOW ONLY CURRENTLY SELECTED ROWS.
             SetVisRow(DGVZonesConfig, ZoneConfigList, ItemToSelect);
             SetVisRow(DGVAlgPConfig, AlgPConfigList, ItemToSelect);

@@ -32,9 +32,14 @@ namespace LPU_TalteVia_Remote.Tests
             Process.Start("kill", "-STOP " + Unit.Id).WaitForExit();
         }
 
-        public void Dispose()
+        public void Resume()
         {
             Process.Start("kill", "-CONT " + Unit.Id).WaitForExit();
+        }
+
+        public void Dispose()
+        {
+            Resume();
             Unit.Kill();
             Unit.WaitForExit();
         }

@@ -122,9 +122,23 @@ namespace LPU_TalteVia_Remote.Tests
             }
         }
 
+        /// <summary>Clicks a button, bringing its tab to the front first as a user must.</summary>
         public void Click(string buttonName)
         {
             Button Target = Find<Button>(buttonName);
+            TabPage Page = Ui(() =>
+            {
+                Control Parent = Target.Parent;
+                while (Parent != null && !(Parent is TabPage))
+                {
+                    Parent = Parent.Parent;
+                }
+                return (TabPage)Parent;
+            });
+            if (Page != null)
+            {
+                ShowTab(Page.Name);
+            }
             Post(() => Target.PerformClick());
         }
 
@@ -222,7 +236,11 @@ namespace LPU_TalteVia_Remote.Tests
         {
             TabControl Tabs = Find<TabControl>("TabCtrlUserInterface");
             TabPage Page = Find<TabPage>(tabPageName);
-            Post(() => Tabs.SelectedTab = Page);
+            if (Ui(() => Tabs.SelectedTab != Page))
+            {
+                Post(() => Tabs.SelectedTab = Page);
+                WaitFor(() => Tabs.SelectedTab == Page && Page.Visible, tabPageName + " in front");
+            }
         }
 
         /// <summary>Reads a parameter's eight cells in the memory map tab.</summary>
@@ -243,7 +261,10 @@ namespace LPU_TalteVia_Remote.Tests
             RadioButton Cell = Find<RadioButton>("RadioBtnCell_" + (cell + 1));
             Ui(() => Cell.Checked = true);
             Ui(() => Find<TextBox>("TxtboxParamValtoWrite").Text = value);
+            int Start = Info.Length;
             Click("BtnWriteParamValToMemMap");
+            // Each frame sent is marked by an "x" line in the info box
+            WaitForInfo("x" + Environment.NewLine, Start);
         }
 
         private void SelectMemMapRow(int param)
@@ -260,6 +281,7 @@ namespace LPU_TalteVia_Remote.Tests
             {
                 if (Ui(() => Form.Visible))
                 {
+                    ShowTab("TabPageGraph");
                     ComboBox Zone = Find<ComboBox>("CBOX_SelectZoneToDisp");
                     if (Ui(() => Zone.SelectedIndex) != 0)
                     {
