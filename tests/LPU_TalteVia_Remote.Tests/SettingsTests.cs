@@ -1,6 +1,8 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 using Xunit;
@@ -25,6 +27,18 @@ namespace LPU_TalteVia_Remote.Tests
                 Grid.BeginEdit(true);
                 Grid.EditingControl.Text = text;
                 Grid.EndEdit();
+            });
+        }
+
+        /// <summary>Clicks a grid's column header.</summary>
+        private static void ClickHeader(ProgramWindow window, string grid, int column)
+        {
+            DataGridView Grid = window.Find<DataGridView>(grid);
+            ProgramWindow.Ui(() =>
+            {
+                Rectangle Header = Grid.GetCellDisplayRectangle(column, -1, true);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, Header.X + Header.Width / 2, Header.Y + Header.Height / 2, 0) });
             });
         }
 
@@ -153,6 +167,15 @@ namespace LPU_TalteVia_Remote.Tests
                 Assert.Equal(6000, Window.ReadMemMap(0x37)[0]);
                 Assert.Equal(77, Window.ReadMemMap(6)[0]);
                 Assert.Equal(40, Window.ReadMemMap(7)[0]);
+
+                // A column header's click prints its description
+                Window.ShowTab("TabPageGraph");
+                ClickHeader(Window, "DGVZonesConfig", 3);
+                Assert.Contains("Activate Relay 3 when an alarm is triggered on this Zone.", Window.Info);
+                ClickHeader(Window, "DGVAlgPConfig", 0);
+                Assert.Contains("Signal sensitivity. Applies only to Zones 1-4.", Window.Info);
+                ClickHeader(Window, "DGVRlyConfig", 3);
+                Assert.Contains("Relay Timer: The no. of seconds the Relay will remain activated following an alarm.", Window.Info);
             }
         }
 
