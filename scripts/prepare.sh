@@ -19,7 +19,7 @@ mkdir -p "$ROOT/stubs/bin"
 gcc -shared -fPIC -O2 -Wall -o "$ROOT/stubs/bin/libmodem_lines.so" "$ROOT/stubs/serial-line/modem_lines.c" -ldl
 export LPU_MODEM_LINES="$ROOT/stubs/bin/libmodem_lines.so"
 # Windows' Notepad stand-in
-export PATH="$ROOT/stubs/notepad:$PATH"
+export PATH="$ROOT/stubs:$PATH"
 
 dotnet build "$ROOT/stubs/port-list/PortListStandIn.csproj" -nologo -v q
 dotnet build "$ROOT/tests/LPU_TalteVia_Remote.Tests/LPU_TalteVia_Remote.Tests.csproj" -nologo -v q
