@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -13,12 +12,6 @@ namespace LPU_TalteVia_Remote.Tests
 {
     public class LiveGraphTests
     {
-        private static void Raise(Control control, string onEvent, EventArgs args)
-        {
-            ProgramWindow.Ui(() => control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
-                .Invoke(control, new object[] { args }));
-        }
-
         private static void StreamZone(ProgramWindow window, int zone)
         {
             ComboBox Zone = window.Find<ComboBox>("CBOX_SelectZoneToDisp");
@@ -98,7 +91,7 @@ namespace LPU_TalteVia_Remote.Tests
                 // Zoom in to the end of the track bar
                 TrackBar Zoom = Window.Find<TrackBar>("TrackBarZOOMLvl");
                 ProgramWindow.Ui(() => Zoom.Value = 50);
-                Raise(Zoom, "OnScroll", EventArgs.Empty);
+                ProgramWindow.Raise(Zoom, "OnScroll", EventArgs.Empty);
                 Assert.Equal(1, SPC.ZoomFactor);
                 Assert.Equal("HORIZ. GRID: 10 milliseconds - 1/100 second", ProgramWindow.Ui(() => Window.Find<Label>("Lbl_GrphGridHorizRez").Text));
                 Assert.Equal(4899, SPC.GrphNormMode_RfrshFrame_Start);
@@ -114,18 +107,18 @@ namespace LPU_TalteVia_Remote.Tests
                 // Dragging the scan frame by 40 pixels moves the frame by 500 samples
                 PictureBox ScanFrame = Window.Find<PictureBox>("PicBox_GrphScanFrameCtrl");
                 int Start = SPC.GrphNormMode_RfrshFrame_Start;
-                Raise(ScanFrame, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 395, 7, 0));
-                Raise(ScanFrame, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 435, 7, 0));
-                Raise(ScanFrame, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 435, 7, 0));
+                ProgramWindow.Raise(ScanFrame, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 395, 7, 0));
+                ProgramWindow.Raise(ScanFrame, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 435, 7, 0));
+                ProgramWindow.Raise(ScanFrame, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 435, 7, 0));
                 Assert.Equal(Start + 500, SPC.GrphNormMode_RfrshFrame_Start);
                 Assert.Equal(431, SPC.DispIndBox_XPosInPIxels);
 
                 // Holding the indicator's right button moves the line; its value labels follow
                 Button Right = Window.Find<Button>("BtnMoveVertInd_Right");
                 int Position = SPC.GrphdispVertInd_PixelSpaceXPos;
-                Raise(Right, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                ProgramWindow.Raise(Right, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 ProgramWindow.WaitFor(() => SPC.GrphdispVertInd_PixelSpaceXPos >= Position + 5, "the indicator line to move");
-                Raise(Right, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                ProgramWindow.Raise(Right, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 Thread.Sleep(300);
                 int Index = (10000 + SPC.GrphNormMode_RfrshFrame_Start + SPC.ZoomFactor * (SPC.GrphdispVertInd_PixelSpaceXPos * 200 / 800)) % 10000;
                 Label Bucket = Window.Find<Label>("Label_Indicator_GrphBucketHist");
@@ -135,7 +128,7 @@ namespace LPU_TalteVia_Remote.Tests
                 Assert.Equal(Moved, SPC.GrphdispVertInd_PixelSpaceXPos);
 
                 // A value label's click prints its Tag
-                Raise(Bucket, "OnClick", EventArgs.Empty);
+                ProgramWindow.Raise(Bucket, "OnClick", EventArgs.Empty);
                 Assert.Contains("Alg. Bucket Level at the indicator line", Window.Info);
 
                 // The legend draws each pen's sample line

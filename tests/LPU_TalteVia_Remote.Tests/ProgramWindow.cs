@@ -100,6 +100,12 @@ namespace LPU_TalteVia_Remote.Tests
             }));
         }
 
+        /// <summary>Raises a control's event through its On... method, as the user's mouse or key does.</summary>
+        public static void Raise(Control control, string onEvent, EventArgs args)
+        {
+            Ui(() => control.GetType().GetMethod(onEvent, AnyInstance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args }));
+        }
+
         public T Find<T>(string name) where T : Control
         {
             return Ui(() => (T)Form.Controls.Find(name, true).Single());

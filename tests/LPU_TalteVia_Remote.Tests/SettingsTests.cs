@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 
 using Xunit;
@@ -34,12 +33,8 @@ namespace LPU_TalteVia_Remote.Tests
         private static void ClickHeader(ProgramWindow window, string grid, int column)
         {
             DataGridView Grid = window.Find<DataGridView>(grid);
-            ProgramWindow.Ui(() =>
-            {
-                Rectangle Header = Grid.GetCellDisplayRectangle(column, -1, true);
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(Grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, Header.X + Header.Width / 2, Header.Y + Header.Height / 2, 0) });
-            });
+            Rectangle Header = ProgramWindow.Ui(() => Grid.GetCellDisplayRectangle(column, -1, true));
+            ProgramWindow.Raise(Grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, Header.X + Header.Width / 2, Header.Y + Header.Height / 2, 0));
         }
 
         [Fact]

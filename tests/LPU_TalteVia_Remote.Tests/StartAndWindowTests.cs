@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 
 using LPU_TalteVia_Remote.CustomFormControls;
@@ -78,8 +77,7 @@ namespace LPU_TalteVia_Remote.Tests
 
                 // F1 on a control shows its Tag in the help box
                 ComboBox Baud = Combo("CmbBox_SerSettings_BAUD_RATE");
-                ProgramWindow.Ui(() => typeof(Control).GetMethod("OnHelpRequested", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(Baud, new object[] { new HelpEventArgs(Point.Empty) }));
+                ProgramWindow.Raise(Baud, "OnHelpRequested", new HelpEventArgs(Point.Empty));
                 Assert.Equal("Select communication speed (Baud Rate). Default value: 230400.",
                     ProgramWindow.Ui(() => Dialog.Controls.Find("TxtBoxHELP_TEXT", true)[0].Text));
 
