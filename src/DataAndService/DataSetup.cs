@@ -229,6 +229,11 @@ namespace LPU_TalteVia_Remote.DataAndService
 				SER_EXCEPTION_MSG.str_exc_title  = "System or IO Exception";
 				SER_EXCEPTION_MSG.str_exc_cont   = "The stream is closed or an internal error has occured.";
 			}
+			else
+			{
+				SER_EXCEPTION_MSG.str_exc_title  = "Exception reading from Serial Port";
+				SER_EXCEPTION_MSG.str_exc_cont   = "An unexpected error has occured while reading from the Serial Port.";
+			}
 		}
 	}
 }

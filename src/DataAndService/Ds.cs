@@ -68,8 +68,8 @@ namespace LPU_TalteVia_Remote.DataAndService
 			}
 			else if (PortOpenException is ArgumentOutOfRangeException)
 			{
-				PortOpenStatusStr[0] = "Could not open the COM port. Check if all port properties (Parity, Data Bits, Baud Rate, etc.) are valid";
-				PortOpenStatusStr[1] = "Could not open COM Port";
+				PortOpenStatusStr[0] = "Could not open COM Port";
+				PortOpenStatusStr[1] = "Could not open the COM port. Check if all port properties (Parity, Data Bits, Baud Rate, etc.) are valid";
 			}
 			else if (PortOpenException is ArgumentException)
 			{

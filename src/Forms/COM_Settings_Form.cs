@@ -4,7 +4,8 @@
  * Populate_ComboBox_Controls_Item_lists, which copies them into the form's own settings object and
  * binds each combo box to a fixed list of text/number pairs. On load and on each refresh click,
  * the port list is rebuilt from the ports the system reports, with Default_Option always first and
- * selected. OK writes the selections into that same object and passes it to
+ * selected, until Populate chooses the saved port where it is listed. OK writes the selections into
+ * that same object and passes it to
  * PassSerPortDataCallback, while Cancel closes without calling it. F1 on a control shows that
  * control's Tag text in the help box.
  */
@@ -95,6 +96,10 @@ namespace LPU_TalteVia_Remote.Forms
             // FindIndex gives -1 for a rate not in the list. For example, 57600 falls back to
             // index 7, which is 230400, while 9600 gives index 3.
             CmbBox_SerSettings_BAUD_RATE.SelectedIndex = indx == -1 ? 7 : indx;
+
+            // The saved port is chosen when the system still lists it; else Default_Option stays.
+            indx = CmbBox_SerSettings_COM_PORT.Items.IndexOf(SD.PORTNAME);
+            CmbBox_SerSettings_COM_PORT.SelectedIndex = indx == -1 ? 0 : indx;
                                                                 
             var Parity_Option = new List<ComboBoxItemListClass>()
             {
@@ -132,9 +137,9 @@ namespace LPU_TalteVia_Remote.Forms
 
             var DataBits_Option = new List<ComboBoxItemListClass>()
             {
+                new ComboBoxItemListClass("6", 6),
                 new ComboBoxItemListClass("7", 7),
                 new ComboBoxItemListClass("8", 8),
-                new ComboBoxItemListClass("9", 9),
             };
 
             CmbBox_SerSettings_DATA_BITS.DataSource = null;
@@ -142,8 +147,8 @@ namespace LPU_TalteVia_Remote.Forms
             CmbBox_SerSettings_DATA_BITS.ValueMember = "_NumericVal";
             CmbBox_SerSettings_DATA_BITS.DataSource = DataBits_Option;
             indx = DataBits_Option.FindIndex(item => (item.NumVal() == SerialPort_Comm_Props.DATABITS));
-            // The fallback index 1 is "8", so a stored value of 5 shows as 8 data bits.
-            CmbBox_SerSettings_DATA_BITS.SelectedIndex = indx == -1 ? 1 : indx;
+            // The fallback index 2 is "8", so a stored value of 5 shows as 8 data bits.
+            CmbBox_SerSettings_DATA_BITS.SelectedIndex = indx == -1 ? 2 : indx;
         }
 
         private void COM_Settings_Form_Load(object sender, System.EventArgs e)

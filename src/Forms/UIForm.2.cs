@@ -103,7 +103,7 @@ namespace LPU_TalteVia_Remote.Forms
             //create data and log directory if they don't exist
             if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
             {
-                Ds.Dir_Path.Set_Root_Path(("C:\\Users\\" + Environment.UserName + "\\Documents\\LPU_DATA_LOGS_RECORDS"));
+                Ds.Dir_Path.Set_Root_Path((Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\LPU_DATA_LOGS_RECORDS"));
             }
             else
             {
@@ -280,6 +280,7 @@ namespace LPU_TalteVia_Remote.Forms
                 }
                 catch (Exception Ex)
                 {                    
+                    actualLength = 0;
                     HandleAppSerialError(Ex);
                 }
 
@@ -295,10 +296,12 @@ namespace LPU_TalteVia_Remote.Forms
 
                     }
                 }
-                if (!TokenSrc_Cancel_StreamReading.IsCancellationRequested)
+                if (!TokenSrc_Cancel_StreamReading.IsCancellationRequested && SerPortCnnToLPU.IsOpen)
                 {
                     try
                     {
+                        //A read that brought nothing (the unit gone or the read failing) waits out the read timeout before the next.
+                        if (actualLength <= 0) await Task.Delay(SerPortCnnToLPU.ReadTimeout);
                         ReadSignalStream();
                     }
                     catch (Exception)

@@ -38,7 +38,7 @@ namespace LPU_TalteVia_Remote.Forms
             //          Prefix              /n
             //          Data              --Val  --Val (16 bits)
             //          Suffix              \r
-            int WrtResult = 0;
+            int WrtResult = 0;  //  A failed write (1: port closed) ends every loop below, so its warning shows once.
 
             //      Index #0 Reserved          (Qry Only)  Specifics are based on address Qry Line                         INVALID
             //      Index #1                   (Qry Only)  Read back Zone Arm / Disarm Status line                         INVALID
@@ -58,7 +58,7 @@ namespace LPU_TalteVia_Remote.Forms
 
             //      Index #2
 
-            for (int RowIdx = 0; RowIdx < 8; RowIdx++)
+            for (int RowIdx = 0; RowIdx < 8 && WrtResult == 0; RowIdx++)
             {
                 Extract_DGV_Data_To_Ser_Data(2, RowIdx);
                 WrtResult = SerWriteVal(SerData);
@@ -67,7 +67,7 @@ namespace LPU_TalteVia_Remote.Forms
 
             //      Index #3
 
-            for (int RowIdx = 0; RowIdx < 8; RowIdx++)
+            for (int RowIdx = 0; RowIdx < 8 && WrtResult == 0; RowIdx++)
             {
                 Extract_DGV_Data_To_Ser_Data(3, RowIdx);
                 WrtResult = SerWriteVal(SerData);
@@ -77,9 +77,9 @@ namespace LPU_TalteVia_Remote.Forms
 
             //      Index #4 to #11
 
-            for (int RowIdx = 0; RowIdx < 8; RowIdx++)
+            for (int RowIdx = 0; RowIdx < 8 && WrtResult == 0; RowIdx++)
             {
-                for (int AlgP_Cl = 4; AlgP_Cl < 12; AlgP_Cl++)
+                for (int AlgP_Cl = 4; AlgP_Cl < 12 && WrtResult == 0; AlgP_Cl++)
                 {
                     Extract_DGV_Data_To_Ser_Data(AlgP_Cl, RowIdx);
                     WrtResult = SerWriteVal(SerData);
@@ -89,7 +89,7 @@ namespace LPU_TalteVia_Remote.Forms
 
             //      Index #12
 
-            for (int RowIdx = 0; RowIdx < 8; RowIdx++)
+            for (int RowIdx = 0; RowIdx < 8 && WrtResult == 0; RowIdx++)
             {
                 Extract_DGV_Data_To_Ser_Data(12, RowIdx);
                 WrtResult = SerWriteVal(SerData);
@@ -98,7 +98,7 @@ namespace LPU_TalteVia_Remote.Forms
 
             //      Index #13
 
-            for (int RowIdx = 0; RowIdx < 8; RowIdx++)
+            for (int RowIdx = 0; RowIdx < 8 && WrtResult == 0; RowIdx++)
             {
                 Extract_DGV_Data_To_Ser_Data(13, RowIdx);
                 WrtResult = SerWriteVal(SerData);
@@ -107,7 +107,7 @@ namespace LPU_TalteVia_Remote.Forms
 
             //      Index #14
 
-            for (int RowIdx = 0; RowIdx < 8; RowIdx++)
+            for (int RowIdx = 0; RowIdx < 8 && WrtResult == 0; RowIdx++)
             {
                 Extract_DGV_Data_To_Ser_Data(14, RowIdx);
                 WrtResult = SerWriteVal(SerData);
@@ -116,7 +116,7 @@ namespace LPU_TalteVia_Remote.Forms
 
             //      Index #15
 
-            for (int RowIdx = 0; RowIdx < 8; RowIdx++)
+            for (int RowIdx = 0; RowIdx < 8 && WrtResult == 0; RowIdx++)
             {
                 Extract_DGV_Data_To_Ser_Data(15, RowIdx);
                 WrtResult = SerWriteVal(SerData);
@@ -885,7 +885,7 @@ namespace LPU_TalteVia_Remote.Forms
 
                             c == (int)ZoneDGVColIdx.ArmDisarmSelection ? "Arm status set to:" : $"Mapping to Relay {c} set to: ");
                         sb.Append($"{Convert.ToBoolean(DGVZonesConfig.Rows[r].Cells[c].Value)}");
-                        MultiLinetextBoxDispInfo.AppendText(Environment.NewLine + "Zone data sent serially to LPU card" +
+                        if (WrtResult == 0) MultiLinetextBoxDispInfo.AppendText(Environment.NewLine + "Zone data sent serially to LPU card" +
                                                             $"{Environment.NewLine}Zone: {r + 1} {sb}{Environment.NewLine}");
 
                         int CurrentlySelectedZone = CBOX_SelectZoneToDisp.SelectedIndex;

@@ -89,6 +89,7 @@ namespace LPU_TalteVia_Remote.Forms
                                                     "Err drawing grph ctrl frame. Msg:" + dex.Message + Environment.NewLine);
                 }
             }
+            Db2Br.Dispose();
         }
         #endregion
 
@@ -382,7 +383,7 @@ namespace LPU_TalteVia_Remote.Forms
             }
             if (RtrnFlag)
             {
-                if (IsOutOfBounds(uint.Parse(FormatVal), DataLim_Bits))
+                if (!uint.TryParse(FormatVal, out uint Val) || IsOutOfBounds(Val, DataLim_Bits))
                 {
                     RtrnFlag = false;
                     MsgTxt = NUMERIC_DGV_CELL_VALIDATION_MSGS.Standard[0]
@@ -435,7 +436,7 @@ namespace LPU_TalteVia_Remote.Forms
                 StringBuilder OSB = new StringBuilder(string.Format("Zone {0}{1}Parameter: {2}{3}",
                     1 + rIndex, Environment.NewLine, PARAM_DGV_HEADER_TXT.LPU_PARAMS_Header_Text[cIndex], Environment.NewLine));
                 OSB.Append(string.Format("set to value: {0}", DGVAlgPConfig.Rows[rIndex].Cells[cIndex].Value));
-                MultiLinetextBoxDispInfo.AppendText(string.Format("{0}{1}{2}", Environment.NewLine, OSB.ToString(), Environment.NewLine));
+                if (WrtResult == 0) MultiLinetextBoxDispInfo.AppendText(string.Format("{0}{1}{2}", Environment.NewLine, OSB.ToString(), Environment.NewLine));
                 int CurrentlySelectedZone = CBOX_SelectZoneToDisp.SelectedIndex;
                await Set_LPU_stream_mode_Async(CurrentlySelectedZone);
             }
@@ -486,7 +487,7 @@ namespace LPU_TalteVia_Remote.Forms
                             {
                                 OSB.Append(string.Format("  set to: {0} Seconds.", DGVRlyConfig.Rows[rIndex].Cells[cIndex].Value));
                             }
-                            MultiLinetextBoxDispInfo.AppendText(Environment.NewLine + "Zone data sent serially to LPU card" +
+                            if (WrtResult == 0) MultiLinetextBoxDispInfo.AppendText(Environment.NewLine + "Zone data sent serially to LPU card" +
                                                             string.Format("{0}{1}{2}", Environment.NewLine, OSB.ToString(), Environment.NewLine));
                             int CurrentlySelectedZone = CBOX_SelectZoneToDisp.SelectedIndex;
 

@@ -384,8 +384,10 @@ namespace LPU_TalteVia_Remote.Forms
         private void ChkBox_CAPTURE_CheckedChanged(object sender, EventArgs e)
         {
 
-            if ((SerPortCnnToLPU.IsOpen) && ((int)CBOX_SelectZoneToDisp.SelectedValue >= 0) &&
-                                            ((int)CBOX_SelectZoneToDisp.SelectedValue < 8))
+            // Unchecking always comes here, so that a recording is closed even after the port or
+            // the stream has ended.
+            if (((SerPortCnnToLPU.IsOpen) && ((int)CBOX_SelectZoneToDisp.SelectedValue >= 0) &&
+                                            ((int)CBOX_SelectZoneToDisp.SelectedValue < 8)) || !ChkBox_CAPTURE.Checked)
             {
                 if (ChkBox_CAPTURE.CheckState == CheckState.Checked)
                 {
@@ -412,6 +414,7 @@ namespace LPU_TalteVia_Remote.Forms
                     {
                         RecFileStream.Close();
                         RecFileStream.Dispose();
+                        RecFileStream = null;
 
                         ChkBox_CAPTURE.Text = "CAPTURE";
                         toolTip_writeSett.SetToolTip(ChkBox_CAPTURE, "Begin Capture");
@@ -579,8 +582,8 @@ namespace LPU_TalteVia_Remote.Forms
                     try
                     {
                         SerData.ComposeGeneralWriteParamValByteArr(ParamDesired_Ind, WrtCell, PrmValToWrite);
-                        // Only an exception counts as a failed write here. The returned code is
-                        // stored but does not choose which message is shown.
+                        // An exception or a returned code of 1 (port closed) counts as a failed
+                        // write here.
                         WrtAttemptRes = SerWriteVal(SerData);
                     }
                     catch (Exception)
@@ -592,7 +595,7 @@ namespace LPU_TalteVia_Remote.Forms
                                         MessageBoxIcon.Exclamation);
                     }
 
-                    if (!writeFail)
+                    if (!writeFail && WrtAttemptRes == 0)
                     {
                         // The cell is printed as WrtCell + 1 so that it matches the 1-based cell
                         // numbering used in the I/O test list.

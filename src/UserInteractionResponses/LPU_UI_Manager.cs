@@ -160,7 +160,7 @@ namespace LPU_TalteVia_Remote.UserInteractionResponses {
 
         public void ProcessEvent_async(LPU_TalteVia_Remote.DataAndService.UIFuncEvents  E) {
             BehaviorMap_async[(int)StateSW,
-                              (int)E].Invoke();
+                              (int)E].Invoke().ContinueWith(HandleContinuation_Exc);
         }
 
 
@@ -174,7 +174,7 @@ namespace LPU_TalteVia_Remote.UserInteractionResponses {
 
                 _MainForm.Invoke(new Action(() => {
 
-
+                    _MainForm.Ux_AlertMsg(async_Task_obj.Exception.InnerException.Message);
                 }));
 
             }

@@ -7,6 +7,7 @@
  * changes for it.
  */
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 using LPU_TalteVia_Remote.Forms;
@@ -23,24 +24,24 @@ namespace PortListStandIn
         }
 
         /// <summary>
-        /// Lists portName in every open COM settings dialog; call it on the program's UI thread.
+        /// Lists portName in every COM settings dialog right after the dialog builds its port list,
+        /// on load and on each refresh click, where Windows would list it. Mono raises its internal
+        /// Application.FormAdded as a form loads, just before the form's own Load handlers run.
         /// </summary>
         public static void Install(string portName)
         {
-            Application.Idle += (sender, e) =>
+            EventHandler FormAdded = (sender, e) =>
             {
-                foreach (Form OpenForm in Application.OpenForms)
+                if (sender is COM_Settings_Form Dialog)
                 {
-                    if (OpenForm is COM_Settings_Form)
-                    {
-                        ComboBox PortList = (ComboBox)OpenForm.Controls.Find("CmbBox_SerSettings_COM_PORT", true)[0];
-                        if (PortList.Items.Count > 0 && !PortList.Items.Contains(portName))
-                        {
-                            PortList.Items.Add(portName);
-                        }
-                    }
+                    ComboBox PortList = (ComboBox)Dialog.Controls.Find("CmbBox_SerSettings_COM_PORT", true)[0];
+                    EventHandler ListPort = (listSender, listEvent) => PortList.Items.Add(portName);
+                    Dialog.Load += ListPort;
+                    Dialog.Controls.Find("Btn_SERCOMM_RFRSHCOMLIST", true)[0].Click += ListPort;
                 }
             };
+            typeof(Application).GetEvent("FormAdded", BindingFlags.Static | BindingFlags.NonPublic)
+                .GetAddMethod(true).Invoke(null, new object[] { FormAdded });
         }
     }
 }

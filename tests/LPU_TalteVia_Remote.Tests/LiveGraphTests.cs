@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -196,6 +197,42 @@ namespace LPU_TalteVia_Remote.Tests
                 Assert.Equal(new[] { "0", "1", "2" }, Lines.Skip(1).Take(3).Select(line => line.Split(',')[0]));
                 // Zone 1's band is the running average +- 0: every sample off the average is recorded
                 Assert.All(Lines.Skip(1), line => Assert.InRange(int.Parse(line.Split(',')[2]), 100, 150));
+
+                // A capture unchecked after the stream has stopped is closed and reported too
+                Thread.Sleep(1000);
+                ProgramWindow.Ui(() => Capture.Checked = true);
+                ProgramWindow.WaitFor(() => (int)Window.Field("RecordingCounter") > 100, "recorded samples");
+                int Start = Window.Info.Length;
+                ProgramWindow.Post(() => Window.Find<ComboBox>("CBOX_SelectZoneToDisp").SelectedIndex = 0);
+                Window.WaitForInfo("Stopping stream.", Start);
+                ProgramWindow.Ui(() => Capture.Checked = false);
+                Assert.Equal("CAPTURE", ProgramWindow.Ui(() => Capture.Text));
+                FileName = (string)Window.Field("formattedRecFileName");
+                Assert.Contains("RECORDING OF SIGNAL SAVED TO FILE: " + Environment.NewLine + FileName, Window.Info.Substring(Start));
+                Lines = File.ReadAllLines(Path.Combine(Window.Folder, "C:\\LPU_DATA_LOGS_RECORDS\\\\RECORDS\\" + FileName));
+                Assert.Equal((int)Window.Field("RecordingCounter"), Lines.Length - 1);
+            }
+        }
+
+        [Fact]
+        public void J4_AStreamWhoseUnitIsGoneNeitherSpinsNorEndsTheProgramOnClose()
+        {
+            using (ProgramWindow Window = new ProgramWindow(withLpu: true))
+            {
+                Window.Connect();
+                StreamZone(Window, 2);
+                Window.Lpu.Dispose();
+                Window.Lpu = null;
+                Thread.Sleep(500);
+
+                // The reads that bring nothing are paced: the program does not busy a processor
+                TimeSpan Used = Process.GetCurrentProcess().TotalProcessorTime;
+                Thread.Sleep(2000);
+                Assert.InRange((Process.GetCurrentProcess().TotalProcessorTime - Used).TotalSeconds, 0, 1);
+
+                // Closing the window closes the port under the running stream
+                ProgramWindow.Ui(() => Window.Form.Close());
+                Thread.Sleep(1000);
             }
         }
     }

@@ -112,6 +112,16 @@ namespace LPU_TalteVia_Remote.Tests
                 Window.Click("BtnSerialConnectDisconnect");
                 ProgramWindow.WaitFor(() => Window.Find<Label>("LblStatusStrip_CONNECTION_STAT_INDICATOR").Text == "CONNECTED", "the connection");
                 Assert.Equal(111, Window.ReadMemMap(6)[0]);
+
+                // With the unit gone, the command's failure is shown; the unit back, the button connects again
+                Window.Lpu.Dispose();
+                Window.Lpu = null;
+                Window.Click("Btn_SAVE_SETTINGS_TO_LPU_FLASH");
+                Assert.Equal("No such file or directory", ProgramWindow.AnswerMessageBox());
+                Window.Lpu = new LpuStandIn(Window.Folder, ProgramWindow.LpuPort);
+                int Start = Window.Info.Length;
+                Window.Click("BtnSerialConnectDisconnect");
+                Window.WaitForInfo("COM7 CONNECTED.", Start);
             }
         }
 
@@ -258,9 +268,12 @@ namespace LPU_TalteVia_Remote.Tests
                 Window.Click("BtnWriteParamValToMemMap");
                 Assert.StartsWith("Value entered contains white space", ProgramWindow.AnswerMessageBox());
 
-                ProgramWindow.Ui(() => Value.Text = "65536");
-                Window.Click("BtnWriteParamValToMemMap");
-                Assert.Equal("Value entered is out of allowed numeric range." + Environment.NewLine + "please enter a value no bigger than 65535", ProgramWindow.AnswerMessageBox());
+                foreach (string PastRange in new[] { "65536", "99999999999" })
+                {
+                    ProgramWindow.Ui(() => Value.Text = PastRange);
+                    Window.Click("BtnWriteParamValToMemMap");
+                    Assert.Equal("Value entered is out of allowed numeric range." + Environment.NewLine + "please enter a value no bigger than 65535", ProgramWindow.AnswerMessageBox());
+                }
 
                 // Nothing was sent
                 Assert.Equal(Start, Window.Info.Length);

@@ -88,18 +88,23 @@ namespace LPU_TalteVia_Remote.Tests
                 Assert.Equal(0, ProgramWindow.Ui(() => Ports.SelectedIndex));
                 Assert.Equal("AUTO DETECT", ProgramWindow.Ui(() => Ports.Items[0]));
 
-                // OK hands the settings back
+                // OK hands the settings back; every data-bits choice is one a serial port takes (5 to 8)
+                ProgramWindow.Ui(() => Ports.SelectedItem = ProgramWindow.LpuPort);
                 ProgramWindow.Ui(() => Combo("CmbBox_SerSettings_BAUD_RATE").SelectedIndex = 3);
                 ProgramWindow.Ui(() => Combo("CmbBox_SerSettings_PARITY_BIT").SelectedIndex = 2);
+                Assert.All(ProgramWindow.Ui(() => Combo("CmbBox_SerSettings_DATA_BITS").Items.Cast<object>().Select(item => item.ToString()).ToArray()),
+                    bits => Assert.InRange(int.Parse(bits), 5, 8));
                 Button OK = ProgramWindow.Ui(() => (Button)Dialog.Controls.Find("BtnOK", true)[0]);
                 ProgramWindow.Post(() => OK.PerformClick());
                 Window.WaitForInfo("SERIAL COM SETTINGS:");
+                Assert.Contains("PORT NAME:\tCOM7", Window.Info);
                 Assert.Contains("BAUD RATE:\t9600", Window.Info);
                 Assert.Contains("PARITY:\t\tEven", Window.Info);
 
-                // The next dialog is preset from those settings; Cancel hands nothing back
+                // The next dialog is preset from those settings, the port too; Cancel hands nothing back
                 Window.ClickMenu("ToolStripMenuItem_COM_SETTINGS");
                 Form Second = ProgramWindow.WaitForForm(form => form is COM_Settings_Form && form != Dialog, "the COM settings dialog");
+                Assert.Equal("COM7", ProgramWindow.Ui(() => Second.Controls.Find("CmbBox_SerSettings_COM_PORT", true)[0].Text));
                 Assert.Equal("9600", ProgramWindow.Ui(() => Second.Controls.Find("CmbBox_SerSettings_BAUD_RATE", true)[0].Text));
                 Assert.Equal("Even", ProgramWindow.Ui(() => Second.Controls.Find("CmbBox_SerSettings_PARITY_BIT", true)[0].Text));
                 int InfoLength = Window.Info.Length;
