@@ -136,29 +136,29 @@ namespace LPU_TalteVia_Remote.Forms
         }
         private void Fill_Graph_With_Sine()
         {
-            float sctch = 0;
-            float lccale=0;
-            float lp_crpt=0.08f;
-            float file_strm=0.16f;
-            float line_crcp = 0.24f;
+            float sineVal = 0;
+            float bucketPhase=0;
+            float signalMinPhase=0.08f;
+            float signalPhase=0.16f;
+            float signalMaxPhase = 0.24f;
             for (int i = 0; i < 10000; i++)
             {
 
-                lccale += 0.0008f;
-                sctch = 128f + 127f * (float)Math.Sin(lccale);
-                GrphBucketHist[i] = (byte)sctch;
+                bucketPhase += 0.0008f;
+                sineVal = 128f + 127f * (float)Math.Sin(bucketPhase);
+                GrphBucketHist[i] = (byte)sineVal;
 
-                lp_crpt += 0.0008f;
-                sctch = 128f + 127f * (float)Math.Sin(lp_crpt);
-                signalMin[i] = (byte)sctch;
+                signalMinPhase += 0.0008f;
+                sineVal = 128f + 127f * (float)Math.Sin(signalMinPhase);
+                signalMin[i] = (byte)sineVal;
 
-                file_strm += 0.0008f;
-                sctch = 128f + 127f * (float)Math.Sin(file_strm);
-                GrphSignalHist[i] = (byte)sctch;
+                signalPhase += 0.0008f;
+                sineVal = 128f + 127f * (float)Math.Sin(signalPhase);
+                GrphSignalHist[i] = (byte)sineVal;
 
-                line_crcp += 0.0008f;
-                sctch = 128f + 127f * (float)Math.Sin(line_crcp);
-                signalMax[i] = (byte)sctch;
+                signalMaxPhase += 0.0008f;
+                sineVal = 128f + 127f * (float)Math.Sin(signalMaxPhase);
+                signalMax[i] = (byte)sineVal;
             }
 
         }
@@ -180,18 +180,18 @@ namespace LPU_TalteVia_Remote.Forms
             
             Fill_Graph_With_Sine();
 
-            int Res_ctrl_str=0;
+            int gridSpacingTxtIdx=0;
             if (SPC.RfrshFrameWdthInMilliSecs <= 200)
             {
-                Res_ctrl_str = 0;
+                gridSpacingTxtIdx = 0;
             }else if(SPC.RfrshFrameWdthInMilliSecs < 2000)
             {
-                Res_ctrl_str = 1;
+                gridSpacingTxtIdx = 1;
             }else
             {
-                Res_ctrl_str = 2;
+                gridSpacingTxtIdx = 2;
             }
-            Lbl_GrphGridHorizRez.Text = "HORIZ. GRID: " + Ds.GRPH_HORIZ_GRID_SPACING.Text[Res_ctrl_str];
+            Lbl_GrphGridHorizRez.Text = "HORIZ. GRID: " + Ds.GRPH_HORIZ_GRID_SPACING.Text[gridSpacingTxtIdx];
             Bitmap Grph_Bitmap = new Bitmap(800, 400);
             
             Task_Draw_Graph = Task.Factory.StartNew(() =>
@@ -329,15 +329,15 @@ namespace LPU_TalteVia_Remote.Forms
 
         private void Render()
         {
-            int IDsp = 0, IP = 0, _x_ = 0, oy = 0, x = 0, y = 0, lastminmaxY = 0, lastSWMinmaxyO = 0, lastBucketHistY = 0;
+            int IDsp = 0, prevMinY = 0, xPos = 0, prevXPos = 0, prevBucketY = 0, prevMaxY = 0, sampleY = 0, prevSignalY_Norm = 0, prevSignalY_Roll = 0;
             Pen P;
 
             for (IDsp = SPC.GrphNormMode_RfrshFrame_Start; IDsp < SPC.GrphNormMode_RfrshFrame_End;IDsp++)
             {
                 if (IDsp % SPC.VertGridHorizSpacing == 0)
                 {
-                    int res_ctrl_str = (IDsp - SPC.GrphNormMode_RfrshFrame_Start) * 800 / (SPC.GrphNormMode_RfrshFrame_End - SPC.GrphNormMode_RfrshFrame_Start);
-                    bmg.DrawLine(GDRPENS.GRPH_PRIMARY_GRID_PEN, res_ctrl_str, 0, res_ctrl_str, 255);
+                    int gridLineXPos = (IDsp - SPC.GrphNormMode_RfrshFrame_Start) * 800 / (SPC.GrphNormMode_RfrshFrame_End - SPC.GrphNormMode_RfrshFrame_Start);
+                    bmg.DrawLine(GDRPENS.GRPH_PRIMARY_GRID_PEN, gridLineXPos, 0, gridLineXPos, 255);
                 }
             }
 
@@ -359,70 +359,70 @@ namespace LPU_TalteVia_Remote.Forms
             bmg.DrawLine(GDRPENS.GRPH_UPPERLOWER_BOUNDARY_PEN, 0, 255, 800, 255);
 
            
-            lock (_TreadAccessLocker)
+            lock (_ThreadAccessLocker)
             {
                 if (!SPC.GrphMode) //NORMAL GRAPH MODE
                 {
-                    _x_ = -4;
+                    xPos = -4;
                    
 
                     for (IDsp = SPC.GrphNormMode_RfrshFrame_Start; IDsp < SPC.GrphNormMode_RfrshFrame_End; IDsp += SPC.ZoomFactor)
                     {
-                        _x_ = _x_ + 4;
+                        xPos = xPos + 4;
                         
-                        lastSWMinmaxyO = lastminmaxY;
-                        lastminmaxY = (byte)signalMax[IDsp];
-                        bmg.DrawLine(GDRPENS.LIMITS, oy, y, _x_, lastminmaxY);
-                        y = lastminmaxY;
-                        lastminmaxY = (byte)signalMin[IDsp];
-                        bmg.DrawLine(GDRPENS.LIMITS, oy, IP, _x_, lastminmaxY);
-                        IP = lastminmaxY;
-                        lastminmaxY = GrphBucketHist[IDsp];
-                        bmg.DrawLine(GDRPENS.BUCKET, oy, x, _x_, lastminmaxY);
-                        x = lastminmaxY;
-                        lastminmaxY = GrphSignalHist[IDsp];
-                        if (_x_ != 0)
+                        prevSignalY_Norm = sampleY;
+                        sampleY = (byte)signalMax[IDsp];
+                        bmg.DrawLine(GDRPENS.LIMITS, prevXPos, prevMaxY, xPos, sampleY);
+                        prevMaxY = sampleY;
+                        sampleY = (byte)signalMin[IDsp];
+                        bmg.DrawLine(GDRPENS.LIMITS, prevXPos, prevMinY, xPos, sampleY);
+                        prevMinY = sampleY;
+                        sampleY = GrphBucketHist[IDsp];
+                        bmg.DrawLine(GDRPENS.BUCKET, prevXPos, prevBucketY, xPos, sampleY);
+                        prevBucketY = sampleY;
+                        sampleY = GrphSignalHist[IDsp];
+                        if (xPos != 0)
                         {
-                            bmg.DrawLine(GDRPENS.SIGNAL, oy, lastSWMinmaxyO, _x_, lastminmaxY);
+                            bmg.DrawLine(GDRPENS.SIGNAL, prevXPos, prevSignalY_Norm, xPos, sampleY);
                         }                       
-                        oy = _x_;
+                        prevXPos = xPos;
                     }
                 }
                 else //ROLL MODE
                 {
                     SPC.GrphRollMode_RfrshFrame_Start = ((10000 + (((int)WriteIndx_1) - (200 * SPC.ZoomFactor)))) % 10000;
                     IDsp = SPC.GrphRollMode_RfrshFrame_Start;
-                    _x_ = -4;
+                    xPos = -4;
 
                     for (int rollStep = 0; rollStep < 200 ; rollStep++)
                     {
-                        _x_ = _x_ + 4;
+                        xPos = xPos + 4;
 
-                        lastminmaxY = (byte)signalMax[IDsp];
-                        if(_x_ != 0)
+                        sampleY = (byte)signalMax[IDsp];
+                        if(xPos != 0)
                         {  
-                            bmg.DrawLine(GDRPENS.LIMITS, oy, y, _x_, lastminmaxY);
+                            bmg.DrawLine(GDRPENS.LIMITS, prevXPos, prevMaxY, xPos, sampleY);
                         }                       
-                        y = lastminmaxY;
-                        lastminmaxY = (byte)signalMin[IDsp];
-                        if(_x_ != 0)
+                        prevMaxY = sampleY;
+                        sampleY = (byte)signalMin[IDsp];
+                        if(xPos != 0)
                         {
-                            bmg.DrawLine(GDRPENS.LIMITS, oy, IP, _x_, lastminmaxY);
+                            bmg.DrawLine(GDRPENS.LIMITS, prevXPos, prevMinY, xPos, sampleY);
                         }                       
-                        IP = lastminmaxY;
-                        lastminmaxY = GrphBucketHist[IDsp];
-                        if(_x_ != 0)
+                        prevMinY = sampleY;
+                        sampleY = GrphBucketHist[IDsp];
+                        if(xPos != 0)
                         {
-                            bmg.DrawLine(GDRPENS.BUCKET, oy, x, _x_, lastminmaxY);
+                            bmg.DrawLine(GDRPENS.BUCKET, prevXPos, prevBucketY, xPos, sampleY);
                         }
-                        x = lastminmaxY;
-                        lastminmaxY = GrphSignalHist[IDsp];
-                        if(_x_ != 0)
+                        prevBucketY = sampleY;
+                        sampleY = GrphSignalHist[IDsp];
+                        if(xPos != 0)
                         {
-                            bmg.DrawLine(GDRPENS.SIGNAL, oy, lastBucketHistY, _x_, lastminmaxY);
+                            bmg.DrawLine(GDRPENS.SIGNAL, prevXPos, prevSignalY_Roll, xPos, sampleY);
                         }                        
-                        lastBucketHistY = lastminmaxY;                       
-                        oy = _x_;                                                                       
+                        prevSignalY_Roll = sampleY;                       
+                        prevXPos = xPos;                                                                       
                         IDsp = (10000 + (IDsp + SPC.ZoomFactor)) % 10000;
                        
                     }
@@ -457,24 +457,24 @@ namespace LPU_TalteVia_Remote.Forms
 
         private void Update_Grph_Vert_Ind_Labels()
         {
-            int tp_disp;
-            tp_disp = (SPC.GrphdispVertInd_PixelSpaceXPos * 200);
-            tp_disp /= 800;
+            int vertIndHistIdx;
+            vertIndHistIdx = (SPC.GrphdispVertInd_PixelSpaceXPos * 200);
+            vertIndHistIdx /= 800;
 
             if(SPC.GrphMode == false)
             {
-                tp_disp = ((10000 + (SPC.GrphNormMode_RfrshFrame_Start + (SPC.ZoomFactor * tp_disp))) % 10000);
+                vertIndHistIdx = ((10000 + (SPC.GrphNormMode_RfrshFrame_Start + (SPC.ZoomFactor * vertIndHistIdx))) % 10000);
             }else
             {
-                tp_disp = ((10000 + (SPC.GrphRollMode_RfrshFrame_Start + (SPC.ZoomFactor * tp_disp))) % 10000);
+                vertIndHistIdx = ((10000 + (SPC.GrphRollMode_RfrshFrame_Start + (SPC.ZoomFactor * vertIndHistIdx))) % 10000);
             }
 
-            Label_Indicator_signalMax.Text = signalMax[tp_disp].ToString();
-            Label_Indicator_GrphSignalHist.Text = GrphSignalHist[tp_disp].ToString();
-            Label_Indicator_GrphBucketHist.Text = GrphBucketHist[tp_disp].ToString();
+            Label_Indicator_signalMax.Text = signalMax[vertIndHistIdx].ToString();
+            Label_Indicator_GrphSignalHist.Text = GrphSignalHist[vertIndHistIdx].ToString();
+            Label_Indicator_GrphBucketHist.Text = GrphBucketHist[vertIndHistIdx].ToString();
            
             
-            Label_Indicator_signalMin.Text = signalMin[tp_disp].ToString();
+            Label_Indicator_signalMin.Text = signalMin[vertIndHistIdx].ToString();
            
         }
 
@@ -508,7 +508,7 @@ namespace LPU_TalteVia_Remote.Forms
                 else if (decodeStatus == 2)
                 {
                     decodeStatus = 0;
-                    lock (_TreadAccessLocker)
+                    lock (_ThreadAccessLocker)
                     {
                         GrphSignalHist[WriteIndx_1] = (byte)PreviousInt;
                         GrphBucketHist[WriteIndx_2] = (byte)SucceedingInt;

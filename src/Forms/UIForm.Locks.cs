@@ -8,7 +8,7 @@ namespace LPU_TalteVia_Remote.Forms
 {
 	public partial class UIForm : Form
 	{
-		static readonly object _TreadAccessLocker = new object();
+		static readonly object _ThreadAccessLocker = new object();
 		static readonly object _Render_Lock       = new object();
 	}
 }
