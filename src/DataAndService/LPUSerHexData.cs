@@ -65,7 +65,7 @@ namespace LPU_TalteVia_Remote.DataAndService
         {
             Array.Clear(ByteData, 0, ByteData.Length);
             ByteData[0] = 0x01;
-            ByteData[1] = 0x39;
+            ByteData[1] = (byte)LPU_PARAM_INDEXES.ZONE_TO_RLY_MAP;
 
             ByteData[2] = Convert.ToByte(SelRow);
             ByteData[4] = RlyMappingVal;
@@ -85,7 +85,7 @@ namespace LPU_TalteVia_Remote.DataAndService
         {
             Array.Clear(ByteData, 0, ByteData.Length);
             ByteData[0] = 0x01;
-            ByteData[1] = 0x4E;
+            ByteData[1] = (byte)LPU_PARAM_INDEXES.RLY_OVRD;
             ByteData[2] = Convert.ToByte(SelRow);
             ByteData[4] = Convert.ToByte(ovrrideONOFF);
         }
@@ -95,7 +95,7 @@ namespace LPU_TalteVia_Remote.DataAndService
         {
             Array.Clear(ByteData, 0, ByteData.Length);
             ByteData[0] = 0x01;
-            ByteData[1] = 0x4F;
+            ByteData[1] = (byte)LPU_PARAM_INDEXES.RLY_OVRD_STAT;
             ByteData[2] = Convert.ToByte(SelRow);
             ByteData[4] = ovrrideVal;
         }
@@ -105,7 +105,7 @@ namespace LPU_TalteVia_Remote.DataAndService
         {
             Array.Clear(ByteData, 0, ByteData.Length);
             ByteData[0] = 0x01;
-            ByteData[1] = 0x38;
+            ByteData[1] = (byte)LPU_PARAM_INDEXES.RLY_NC_NO;
 
             ByteData[2] = Convert.ToByte(SelRow);
             ByteData[4] = RlyNCNOVal;
@@ -115,7 +115,7 @@ namespace LPU_TalteVia_Remote.DataAndService
         {
             Array.Clear(ByteData, 0, ByteData.Length);
             ByteData[0] = 0x01;
-            ByteData[1] = 0x37;
+            ByteData[1] = (byte)LPU_PARAM_INDEXES.RLY_Time;
             ByteData[2] = Convert.ToByte(SelRow);
             ByteData[3] = Convert.ToByte((CmdDataVal >> 8) & 0xFF);
             ByteData[4] = Convert.ToByte(CmdDataVal & 0xFF);

@@ -41,7 +41,7 @@ namespace LPU_TalteVia_Remote.Forms
         {
             if (GrphDispFrameCtrlBox_Bitmap == null)
             {
-                GrphDispFrameCtrlBox_Bitmap = new Bitmap(800, 15);
+                GrphDispFrameCtrlBox_Bitmap = new Bitmap(Disp_Width, 15);
                 GrphDispFramCtrlBox_Graphics = Graphics.FromImage(GrphDispFrameCtrlBox_Bitmap);
                 GrphDispFramCtrlBox_Graphics.SmoothingMode = SmoothingMode.AntiAlias;
                 GrphDispFramCtrlBox_Graphics.CompositingQuality = CompositingQuality.GammaCorrected;                                  
@@ -107,9 +107,9 @@ namespace LPU_TalteVia_Remote.Forms
             //       0.....99.99ms VGrid Sp: 20ms; Ind Box Span Time: 400Microsecs.
             //       100ms.....1sec VGrid Sp: 200ms; Ind Box Span Time: 4 Millisecs.
             //       2ms.......20secs VGrid Sp: 2000ms; Ind Box Span Time: 40ms.
-            ZoomFactor = (50 - TrackBarZOOMLvl.Value) + 1;            //Max Value then is 50
+            ZoomFactor = (MaxZoomLvl - TrackBarZOOMLvl.Value) + 1;            //Max Value then is 50
             DispIndBox_WidthInPixels = ((ZoomFactor * 16) - 1);
-            int TimeSpaninMilliSecsForFixedSizeIndBox = (ZoomFactor * 200);
+            int TimeSpaninMilliSecsForFixedSizeIndBox = (ZoomFactor * GrphRfrshFrameWidth);
             // NOTE: "ZoomFactor" can be interpreted to Mean Time Span (ie "40ms or 4ms or 400uSecs Span"). The Size of the Display Frame Box is fixed
             // at 200msec. Zooming in equates to making the box smaller such that with each TickMark the timespan becomes half as much. Since the
             // box is smaller it follows that the real time data extracted will be less - Zooming in equates to getting a more precise waveform being
@@ -130,12 +130,12 @@ namespace LPU_TalteVia_Remote.Forms
                     GrphRollMode_RfrshFrame_Start = 0;
                 }
                 GrphNormMode_RfrshFrame_End = (GrphNormMode_RfrshFrame_Start + TimeSpaninMilliSecsForFixedSizeIndBox);
-                DispIndBox_XPosInPIxels = (GrphNormMode_RfrshFrame_Start * 800) / 10000;
+                DispIndBox_XPosInPIxels = (GrphNormMode_RfrshFrame_Start * Disp_Width) / historyMemDepth;
             }
             else  // Going from More Zoomed In to "Zooming Out"
             {
                 int CurrentCenterOfDisplFrameB = (GrphNormMode_RfrshFrame_Start + ((GrphNormMode_RfrshFrame_End - GrphNormMode_RfrshFrame_Start) / 2));
-                if ((CurrentCenterOfDisplFrameB + (TimeSpaninMilliSecsForFixedSizeIndBox / 2)) >= 10000)
+                if ((CurrentCenterOfDisplFrameB + (TimeSpaninMilliSecsForFixedSizeIndBox / 2)) >= historyMemDepth)
                 {
                     GrphNormMode_RfrshFrame_End = 9999;
                     GrphNormMode_RfrshFrame_Start =
@@ -149,7 +149,7 @@ namespace LPU_TalteVia_Remote.Forms
                 {
                     GrphNormMode_RfrshFrame_Start = 0;
                     GrphNormMode_RfrshFrame_End = (GrphNormMode_RfrshFrame_Start + TimeSpaninMilliSecsForFixedSizeIndBox);
-                    if (GrphNormMode_RfrshFrame_End >= 10000)
+                    if (GrphNormMode_RfrshFrame_End >= historyMemDepth)
                     {
                         GrphNormMode_RfrshFrame_End = 9999;
                     }
@@ -159,7 +159,7 @@ namespace LPU_TalteVia_Remote.Forms
                     GrphNormMode_RfrshFrame_End = (CurrentCenterOfDisplFrame + (TimeSpaninMilliSecsForFixedSizeIndBox / 2));
                     GrphNormMode_RfrshFrame_Start = (GrphNormMode_RfrshFrame_End - TimeSpaninMilliSecsForFixedSizeIndBox);
                 }
-                DispIndBox_XPosInPIxels = (GrphNormMode_RfrshFrame_Start * 800) / 10000;
+                DispIndBox_XPosInPIxels = (GrphNormMode_RfrshFrame_Start * Disp_Width) / historyMemDepth;
             }
             // Set Markings on left hand side
             RfrshFrameWdthInMilliSecs = ((1000 * (GrphNormMode_RfrshFrame_End - GrphNormMode_RfrshFrame_Start)) / 2000);
@@ -237,8 +237,8 @@ namespace LPU_TalteVia_Remote.Forms
                     DispIndBox_XPosInPIxels = 798 - DispIndBox_WidthInPixels;
                 }
             }
-            GrphNormMode_RfrshFrame_Start = (DispIndBox_XPosInPIxels * 10000) / 800;
-            GrphNormMode_RfrshFrame_End = (GrphNormMode_RfrshFrame_Start + (200 * ZoomFactor));
+            GrphNormMode_RfrshFrame_Start = (DispIndBox_XPosInPIxels * historyMemDepth) / Disp_Width;
+            GrphNormMode_RfrshFrame_End = (GrphNormMode_RfrshFrame_Start + (GrphRfrshFrameWidth * ZoomFactor));
             if (GrphNormMode_RfrshFrame_End > 9998)
             {
                 GrphNormMode_RfrshFrame_End = 9998;
@@ -267,8 +267,8 @@ namespace LPU_TalteVia_Remote.Forms
                     DispIndBox_XPosInPIxels = 0;
                 }
             }
-            GrphNormMode_RfrshFrame_Start = (DispIndBox_XPosInPIxels * 10000) / 800;
-            GrphNormMode_RfrshFrame_End = (GrphNormMode_RfrshFrame_Start + (200 * ZoomFactor));
+            GrphNormMode_RfrshFrame_Start = (DispIndBox_XPosInPIxels * historyMemDepth) / Disp_Width;
+            GrphNormMode_RfrshFrame_End = (GrphNormMode_RfrshFrame_Start + (GrphRfrshFrameWidth * ZoomFactor));
             if (GrphNormMode_RfrshFrame_End > 9998)
             {
                 GrphNormMode_RfrshFrame_End = 9998;

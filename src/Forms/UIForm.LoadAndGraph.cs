@@ -141,7 +141,7 @@ namespace LPU_TalteVia_Remote.Forms
             float signalMinPhase=0.08f;
             float signalPhase=0.16f;
             float signalMaxPhase = 0.24f;
-            for (int i = 0; i < 10000; i++)
+            for (int i = 0; i < SPC.historyMemDepth; i++)
             {
 
                 bucketPhase += 0.0008f;
@@ -192,7 +192,7 @@ namespace LPU_TalteVia_Remote.Forms
                 gridSpacingTxtIdx = 2;
             }
             Lbl_GrphGridHorizRez.Text = "HORIZ. GRID: " + Ds.GRPH_HORIZ_GRID_SPACING.Text[gridSpacingTxtIdx];
-            Bitmap Grph_Bitmap = new Bitmap(800, 400);
+            Bitmap Grph_Bitmap = new Bitmap(SPC.Disp_Width, 400);
             
             Task_Draw_Graph = Task.Factory.StartNew(() =>
             {
@@ -336,7 +336,7 @@ namespace LPU_TalteVia_Remote.Forms
             {
                 if (IDsp % SPC.VertGridHorizSpacing == 0)
                 {
-                    int gridLineXPos = (IDsp - SPC.GrphNormMode_RfrshFrame_Start) * 800 / (SPC.GrphNormMode_RfrshFrame_End - SPC.GrphNormMode_RfrshFrame_Start);
+                    int gridLineXPos = (IDsp - SPC.GrphNormMode_RfrshFrame_Start) * SPC.Disp_Width / (SPC.GrphNormMode_RfrshFrame_End - SPC.GrphNormMode_RfrshFrame_Start);
                     bmg.DrawLine(GDRPENS.GRPH_PRIMARY_GRID_PEN, gridLineXPos, 0, gridLineXPos, 255);
                 }
             }
@@ -352,23 +352,23 @@ namespace LPU_TalteVia_Remote.Forms
                     P = GDRPENS.GRPH_SECONDARY_GRID_PEN;
                 }
 
-                bmg.DrawLine(P, 0, IDsp, 800, IDsp);
+                bmg.DrawLine(P, 0, IDsp, SPC.Disp_Width, IDsp);
             }
 
-            bmg.DrawLine(GDRPENS.GRPH_UPPERLOWER_BOUNDARY_PEN, 0, 0, 800, 0);
-            bmg.DrawLine(GDRPENS.GRPH_UPPERLOWER_BOUNDARY_PEN, 0, 255, 800, 255);
+            bmg.DrawLine(GDRPENS.GRPH_UPPERLOWER_BOUNDARY_PEN, 0, 0, SPC.Disp_Width, 0);
+            bmg.DrawLine(GDRPENS.GRPH_UPPERLOWER_BOUNDARY_PEN, 0, 255, SPC.Disp_Width, 255);
 
            
             lock (_ThreadAccessLocker)
             {
                 if (!SPC.GrphMode) //NORMAL GRAPH MODE
                 {
-                    xPos = -4;
+                    xPos = -SPC.GrphDataPointsToDispWidthRatio;
                    
 
                     for (IDsp = SPC.GrphNormMode_RfrshFrame_Start; IDsp < SPC.GrphNormMode_RfrshFrame_End; IDsp += SPC.ZoomFactor)
                     {
-                        xPos = xPos + 4;
+                        xPos = xPos + SPC.GrphDataPointsToDispWidthRatio;
                         
                         prevSignalY_Norm = sampleY;
                         sampleY = (byte)signalMax[IDsp];
@@ -390,13 +390,13 @@ namespace LPU_TalteVia_Remote.Forms
                 }
                 else //ROLL MODE
                 {
-                    SPC.GrphRollMode_RfrshFrame_Start = ((10000 + (((int)WriteIndx_1) - (200 * SPC.ZoomFactor)))) % 10000;
+                    SPC.GrphRollMode_RfrshFrame_Start = ((SPC.historyMemDepth + (((int)WriteIndx_1) - (SPC.GrphRfrshFrameWidth * SPC.ZoomFactor)))) % SPC.historyMemDepth;
                     IDsp = SPC.GrphRollMode_RfrshFrame_Start;
-                    xPos = -4;
+                    xPos = -SPC.GrphDataPointsToDispWidthRatio;
 
-                    for (int rollStep = 0; rollStep < 200 ; rollStep++)
+                    for (int rollStep = 0; rollStep < SPC.GrphRfrshFrameWidth ; rollStep++)
                     {
-                        xPos = xPos + 4;
+                        xPos = xPos + SPC.GrphDataPointsToDispWidthRatio;
 
                         sampleY = (byte)signalMax[IDsp];
                         if(xPos != 0)
@@ -423,7 +423,7 @@ namespace LPU_TalteVia_Remote.Forms
                         }                        
                         prevSignalY_Roll = sampleY;                       
                         prevXPos = xPos;                                                                       
-                        IDsp = (10000 + (IDsp + SPC.ZoomFactor)) % 10000;
+                        IDsp = (SPC.historyMemDepth + (IDsp + SPC.ZoomFactor)) % SPC.historyMemDepth;
                        
                     }
 
@@ -434,7 +434,7 @@ namespace LPU_TalteVia_Remote.Forms
             if (SPC.IsMouseDown_GrphVert_RIGHT == true)
             {
                 SPC.GrphdispVertInd_PixelSpaceXPos++;
-                if (!(SPC.GrphdispVertInd_PixelSpaceXPos < 800))
+                if (!(SPC.GrphdispVertInd_PixelSpaceXPos < SPC.Disp_Width))
                 {
                     SPC.GrphdispVertInd_PixelSpaceXPos = 799;
                 }
@@ -458,15 +458,15 @@ namespace LPU_TalteVia_Remote.Forms
         private void Update_Grph_Vert_Ind_Labels()
         {
             int vertIndHistIdx;
-            vertIndHistIdx = (SPC.GrphdispVertInd_PixelSpaceXPos * 200);
-            vertIndHistIdx /= 800;
+            vertIndHistIdx = (SPC.GrphdispVertInd_PixelSpaceXPos * SPC.GrphRfrshFrameWidth);
+            vertIndHistIdx /= SPC.Disp_Width;
 
             if(SPC.GrphMode == false)
             {
-                vertIndHistIdx = ((10000 + (SPC.GrphNormMode_RfrshFrame_Start + (SPC.ZoomFactor * vertIndHistIdx))) % 10000);
+                vertIndHistIdx = ((SPC.historyMemDepth + (SPC.GrphNormMode_RfrshFrame_Start + (SPC.ZoomFactor * vertIndHistIdx))) % SPC.historyMemDepth);
             }else
             {
-                vertIndHistIdx = ((10000 + (SPC.GrphRollMode_RfrshFrame_Start + (SPC.ZoomFactor * vertIndHistIdx))) % 10000);
+                vertIndHistIdx = ((SPC.historyMemDepth + (SPC.GrphRollMode_RfrshFrame_Start + (SPC.ZoomFactor * vertIndHistIdx))) % SPC.historyMemDepth);
             }
 
             Label_Indicator_signalMax.Text = signalMax[vertIndHistIdx].ToString();
@@ -652,15 +652,15 @@ namespace LPU_TalteVia_Remote.Forms
             {
                 SPC.MouseCurrentPos = e.X;
                 int dx1 = SPC.MouseCurrentPos - SPC.MouseStartPos;
-                int dx = (dx1 * 10000) / 800;
+                int dx = (dx1 * SPC.historyMemDepth) / SPC.Disp_Width;
                 SPC.DispIndBox_WidthInPixels = SPC.ZoomFactor * 16;
 
-                if ((SPC.DispIndBox_XPosInPIxels+dx1 >=0) && ((SPC.DispIndBox_XPosInPIxels + SPC.DispIndBox_WidthInPixels+dx1) < 800))
+                if ((SPC.DispIndBox_XPosInPIxels+dx1 >=0) && ((SPC.DispIndBox_XPosInPIxels + SPC.DispIndBox_WidthInPixels+dx1) < SPC.Disp_Width))
                 {
                     SPC.DispIndBox_XPosInPIxels+=dx1;
                 }
 
-                if (((SPC.GrphNormMode_RfrshFrame_Start + dx) >= 0) && ((SPC.GrphNormMode_RfrshFrame_End + dx) < 10000))
+                if (((SPC.GrphNormMode_RfrshFrame_Start + dx) >= 0) && ((SPC.GrphNormMode_RfrshFrame_End + dx) < SPC.historyMemDepth))
                 {
                     SPC.GrphNormMode_RfrshFrame_Start += dx;
                     SPC.GrphNormMode_RfrshFrame_End += dx;

@@ -383,11 +383,11 @@ namespace LPU_TalteVia_Remote.Forms
 
             if (SPC.GrphMode == true)//ROLL MODE SELECTED.
             {
-                SPC.ZoomFactor = 50;
-                TrackBarZOOMLvl.Value = 1;
+                SPC.ZoomFactor = SPC.MaxZoomLvl;
+                TrackBarZOOMLvl.Value = SPC.ZoomTrackBarLowRangeBoundary;
                 SPC.DispIndBox_WidthInPixels = SPC.ZoomFactor * 16 - 1;
                 SPC.DispIndBox_XPosInPIxels = 0;
-                Int32 len = SPC.ZoomFactor * 200;
+                Int32 len = SPC.ZoomFactor * SPC.GrphRfrshFrameWidth;
                 SPC.GrphNormMode_RfrshFrame_Start = 0;
                 SPC.GrphNormMode_RfrshFrame_End = SPC.GrphNormMode_RfrshFrame_Start + len - 1;
 

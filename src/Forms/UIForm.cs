@@ -37,10 +37,10 @@ namespace LPU_TalteVia_Remote.Forms
 
 
         private bool Alarm_Detected = false;
-        private byte[] GrphSignalHist = new byte[10000];			// stores the injected signal numeric value in 'pixel' (auto-scaled)
-        private byte[] GrphBucketHist = new byte[10000];			// stores the threshold values 1, 2, 3 or LowSENS in 'pixel' (auto-scaled)
-        private float[] signalMax = new float[10000];
-        private float[] signalMin = new float[10000];
+        private byte[] GrphSignalHist = new byte[SPC.historyMemDepth];			// stores the injected signal numeric value in 'pixel' (auto-scaled)
+        private byte[] GrphBucketHist = new byte[SPC.historyMemDepth];			// stores the threshold values 1, 2, 3 or LowSENS in 'pixel' (auto-scaled)
+        private float[] signalMax = new float[SPC.historyMemDepth];
+        private float[] signalMin = new float[SPC.historyMemDepth];
         private uint WriteIndx_1 = 0;
         private uint WriteIndx_2 = 0;
         private int AnalogSigDisp_Status = 0;     // 0 - shows PRIMARY A_sig; 1 - refresh primary a_sig w/ secondary sig; draw secondary a_sig w/ blkout primary 
@@ -250,7 +250,7 @@ namespace LPU_TalteVia_Remote.Forms
 
         private void Setup_ZOOM_LEVEL_TrackBar()
         {
-            TrackBarZOOMLvl.SetRange(1, 50);
+            TrackBarZOOMLvl.SetRange(SPC.ZoomTrackBarLowRangeBoundary, SPC.MaxZoomLvl);
             TrackBarZOOMLvl.TickFrequency = 1;
             TrackBarZOOMLvl.LargeChange = 10;
             TrackBarZOOMLvl.SmallChange = 1;
