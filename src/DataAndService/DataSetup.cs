@@ -141,17 +141,13 @@ namespace LPU_TalteVia_Remote.DataAndService
 		{
 			string Param_Desc_File_Name_Path = Ds.Dir_Path.LPU_SERVICE_DIR_ROOT + "\\" + Ds.Dir_Path.LPU_SERVICE_DIR_DATA + "\\" + Ds.Dir_Path.LPU_PARAM_DESC_FILE_NAME;
 
-			string paramDescFilePath;
+			string fileDataBuffer;
 
 			string[] splitString;
-
-			string fileDataBuffer;
 
 			List<   LPUMemMapClass> paramDescList = new List<   LPUMemMapClass>();
 
 			LPUMemMapClass		    paramDescEntry;
-
-			List<LPUMemMapClass> errorList        = new List<LPUMemMapClass>();
 
 			StringBuilder stringBuilder = new StringBuilder();
 
@@ -162,27 +158,27 @@ namespace LPU_TalteVia_Remote.DataAndService
 
 			using (StreamReader reader = new StreamReader(Param_Desc_File_Name_Path))
 			{
-				paramDescFilePath = reader.ReadLine();
+				fileDataBuffer = reader.ReadLine();
 
-				while (paramDescFilePath != null)
+				while (fileDataBuffer != null)
 				{
-					stringBuilder.AppendLine(paramDescFilePath);
+					stringBuilder.AppendLine(fileDataBuffer);
 
-					while (paramDescFilePath != null && (paramDescFilePath.Length < 3 || (paramDescFilePath.Length >= 3 && paramDescFilePath.Substring(paramDescFilePath.Length - 3) != "|`|")))
+					while (fileDataBuffer != null && (fileDataBuffer.Length < 3 || (fileDataBuffer.Length >= 3 && fileDataBuffer.Substring(fileDataBuffer.Length - 3) != "|`|")))
 					{
-						paramDescFilePath = reader.ReadLine();
+						fileDataBuffer = reader.ReadLine();
 
-						if (paramDescFilePath != null)
+						if (fileDataBuffer != null)
 						{
-							stringBuilder.AppendLine(paramDescFilePath);
+							stringBuilder.AppendLine(fileDataBuffer);
 						}
 					}
 
-					paramDescFilePath = stringBuilder.ToString();
+					fileDataBuffer = stringBuilder.ToString();
 
 					stringBuilder.Clear();
 
-					splitString = paramDescFilePath.Split('|');
+					splitString = fileDataBuffer.Split('|');
 
 					if (splitString.Length >= 3)
 					{
@@ -196,7 +192,7 @@ namespace LPU_TalteVia_Remote.DataAndService
 						paramDescList.Add(paramDescEntry);
 					}
 
-					paramDescFilePath = reader.ReadLine();
+					fileDataBuffer = reader.ReadLine();
 				}
 			}
 

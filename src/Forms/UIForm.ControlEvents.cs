@@ -404,7 +404,7 @@ namespace LPU_TalteVia_Remote.Forms
         {
             if ((SelectDGV || (!SelectDGV && e.ColumnIndex == 3)))
             {                
-                bool HasValMethodPassedVal = AssessValidity(DataLim_Bits, e, e.FormattedValue.ToString());
+                AssessValidity(DataLim_Bits, e, e.FormattedValue.ToString());
             }            
         }
         //
@@ -556,8 +556,7 @@ namespace LPU_TalteVia_Remote.Forms
         }
         //===============================================================
         /// <summary>
-        /// *** Cond.2* ***
-        /// Cond 2: Get Radio Sel Cell ********
+        /// Get Radio Sel Cell
         /// </summary>
         /// <returns></returns>
         private int GetSel_CELL_RBIx()

@@ -141,9 +141,6 @@ namespace LPU_TalteVia_Remote.Forms
             {
 
                 bool readNextLnFlag = true;
-                StringBuilder TxtLine = new StringBuilder();
-                var SavePrmIndexes = Enum.GetValues(typeof(LPU_SAVE_INDEXES));
-                var KeysForSort = Enum.GetNames(typeof(LPU_SAVE_INDEXES));
                 ushort PrmValToWrite = 0;
                 int WrtAttemptRes = 0;
                 bool ValidPrm = false;
@@ -570,7 +567,7 @@ namespace LPU_TalteVia_Remote.Forms
             var ParamDesired_Ind = LPU_PARAM_INDEXES.PARAM_83;
             int WrtCell = 0;
             int WrtAttemptRes = 0;
-            ushort PrmValToWrite = Convert.ToUInt16(1);
+            ushort PrmValToWrite = 1;
 
 
             if (SerPortCnnToLPU.IsOpen)

@@ -537,11 +537,11 @@ namespace LPU_TalteVia_Remote.Forms
                             {
                                 if ((GrphSignalHist[WriteIndx_1] > signalMax[WriteIndx_1]) || (GrphSignalHist[WriteIndx_1] < signalMin[WriteIndx_1]))
                                 {
-                                    var csvLine = string.Format(string.Format("{0},{1},{2},{3}{4}",
+                                    var csvLine = string.Format("{0},{1},{2},{3}{4}",
                                                             RecordingCounter, 
                                                             DateTime.Now, 
                                                             GrphSignalHist[WriteIndx_1], 
-                                                            GrphBucketHist[WriteIndx_2], Environment.NewLine));
+                                                            GrphBucketHist[WriteIndx_2], Environment.NewLine);
 
                                     var csvToWrite = Encoding.UTF8.GetBytes(csvLine);
                                     RecFileStream.Write(csvToWrite, 0, csvToWrite.Length);
@@ -575,7 +575,7 @@ namespace LPU_TalteVia_Remote.Forms
 
         private void Evaluate_Alarm(byte bktLvl)
         {
-            bool ind_alarm = (bktLvl == 255) ? true : false;
+            bool ind_alarm = bktLvl == 255;
 
             if(ind_alarm != Alarm_Detected)
             {
@@ -605,7 +605,7 @@ namespace LPU_TalteVia_Remote.Forms
 
             if(err_creating == false)
             {               
-                var csvLine = string.Format("INDEX,DATE_TIME,SIGNAL,BUCKET" + Environment.NewLine);
+                var csvLine = "INDEX,DATE_TIME,SIGNAL,BUCKET" + Environment.NewLine;
                 var csvToWrite = Encoding.UTF8.GetBytes(csvLine);
                 RecFileStream.Write(csvToWrite, 0, csvToWrite.Length);
 

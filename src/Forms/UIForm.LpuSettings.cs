@@ -370,10 +370,8 @@ namespace LPU_TalteVia_Remote.Forms
                         SerData.ByteData[(int)QryPacketStructureByteIdxs.Index_4]);
                     ZoneBitIndex <<= 1;
                 }
-                catch (Exception Ex)
+                catch (Exception)
                 {
-                    string TempExStrForDebug = Ex.Message;
-
                     ReadExceptionFlag = true;
                     TokenSrc.Cancel();
 
@@ -469,10 +467,8 @@ namespace LPU_TalteVia_Remote.Forms
                         //      Abiding by caution even when response data is off nominal
                         await Task.Run(() => Task.Delay(50));
                     }
-                    catch (Exception Ex)
+                    catch (Exception)
                     {
-                        string ExMsg = Ex.Message;
-
                         ReadExceptionFlag = true;
                         TokenSrc.Cancel();
 
@@ -666,7 +662,6 @@ namespace LPU_TalteVia_Remote.Forms
 
         private async Task Set_LPU_stream_mode_Async(int ZoneToStream_Or_Stop)
         {
-            int WrtResult = 0;
             //      ZoneToStream_Or_Stop
             //      (# > 0)  Stream zone #
             //      (0)      Stop streaming
@@ -677,26 +672,24 @@ namespace LPU_TalteVia_Remote.Forms
             {
                 //      Set which zone will stream (data)
                 SerData.ComposeStreamZNByteArr(ZoneToStream_Or_Stop - 1);
-                WrtResult = SerWriteVal(SerData);
+                SerWriteVal(SerData);
 
                 await Task.Delay(50);
 
                 //      Enable streaming
                 SerData.ComposeStreamEnByteArr(true);
-                WrtResult = SerWriteVal(SerData);
+                SerWriteVal(SerData);
 
                 await Task.Delay(50);
             }
             else if (ZoneToStream_Or_Stop == 0)
             {
                 SerData.ComposeStreamEnByteArr(false);
-                WrtResult = SerWriteVal(SerData);
+                SerWriteVal(SerData);
             }
         }
         private int SerWriteVal(LPUSerHexData WriteCmdToLPU)
         {
-            UInt16[] SerCmdData = new UInt16[8];
-
             if (SerPortCnnToLPU.IsOpen == true)
             {
                 SerPortCnnToLPU.Write(WriteCmdToLPU.ByteData, 0, WriteCmdToLPU.ByteData.Length);

@@ -137,17 +137,15 @@ namespace LPU_TalteVia_Remote.Forms
                 {
                     SerRead(SerData);
                 }
-                catch (TimeoutException Ex)
+                catch (TimeoutException)
                 {
                     bOK = false;
-                    String ErrMsg = Ex.Message;
                     MultiLinetextBoxDispInfo.AppendText($"  ▬ Timeout writing to {SerPortCnnToLPU.PortName}" + Environment.NewLine);
                 }
 
-                catch (Exception Ex)
+                catch (Exception)
                 {
                     bOK = false;
-                    String ErMsg = Ex.Message;
                     MultiLinetextBoxDispInfo.AppendText($"  ▬ {SerPortCnnToLPU.PortName} did not return an appropriate response." + Environment.NewLine);
                 }
                 if (bOK == true) QryResultArrayOfUshort[i] = Get_Qry_Res_16bit_Data(SerData);
@@ -185,7 +183,6 @@ namespace LPU_TalteVia_Remote.Forms
         }
         public void Ux_SERIAL_PORT_DISCONNECT()
         {
-            Boolean ErrFlag = false;
             SerPortCnnToLPU.BaseStream.Flush();
 
             // Try to close the serial port.
@@ -197,7 +194,6 @@ namespace LPU_TalteVia_Remote.Forms
             // Catch and handle close exceptions here.
             catch (Exception Ex)
             {
-                ErrFlag = true;
                 MultiLinetextBoxDispInfo.AppendText(Environment.NewLine + "Exception trying to close Serial Port.Exception type:" + Environment.NewLine
                + Ex.GetType().ToString() + Environment.NewLine
                + " Exception message:" + Environment.NewLine + Ex.Message);
@@ -317,7 +313,6 @@ namespace LPU_TalteVia_Remote.Forms
             //USING LOCAL VARIABLES SO THE METHOD CAN BE RE-ENTRANT WH HAVE NO REASON TO USE CLASS LEVEL ONES.
 
             Boolean err_flag = TestIfPortNameStr(SerPortCnnToLPU.PortName);
-            String ExMsg = String.Empty;
             String MessageText = "Connection failed. No LPU.";
 
             Cursor = Cursors.WaitCursor;
@@ -355,7 +350,7 @@ namespace LPU_TalteVia_Remote.Forms
         #region GripCtrl Panel
         public Boolean Ux_GET_SELECTED_GRAPH_MODE()
         {
-            return (RBGrphMode_ROLL.Checked == true ? true : false);
+            return (RBGrphMode_ROLL.Checked);
         }
         public Boolean Ux_VERIFY_ZONE_INDX_NON_ZERO()
         {
@@ -379,7 +374,7 @@ namespace LPU_TalteVia_Remote.Forms
         }//End Sub.
         public void Ux_MODE_RB_CHANGED()
         {
-            SPC.GrphMode = ((RBGrphMode_ROLL.Checked == true) ? true : false);
+            SPC.GrphMode = RBGrphMode_ROLL.Checked;
 
             if (SPC.GrphMode == true)//ROLL MODE SELECTED.
             {
@@ -523,24 +518,22 @@ namespace LPU_TalteVia_Remote.Forms
         #region Memmap
         public async Task Ux_SAVE_SETT_TO_LPU_FLASH_async()
         {
-            Int32 WrtResult = 0;
             SerPortCnnToLPU.Close();
             await Task.Run(() => Task.Delay(50));
             SerPortCnnToLPU.Open();
 
             SerData.ComposeFLASHMemRecordCmd();
-            WrtResult = SerWriteVal(SerData);
+            SerWriteVal(SerData);
             MultiLinetextBoxDispInfo.AppendText(Environment.NewLine + "Command to save parameters to FLASH memory sent to LPU" + Environment.NewLine);
         }
         public async Task Ux_RESET_LPU_CLICKED_async()
         {
-            Int32 WrtResult = 0;
             SerPortCnnToLPU.Close();
             await Task.Run(() => Task.Delay(50));
             SerPortCnnToLPU.Open();
 
             SerData.ComposeLPU_RESETCmd();
-            WrtResult = SerWriteVal(SerData);
+            SerWriteVal(SerData);
 
             //ONCE THE RESET COMM IS SENT WE MUST CLOSE THIS PORT.
             SerPortCnnToLPU.Close();
@@ -639,7 +632,7 @@ namespace LPU_TalteVia_Remote.Forms
                     for (Int32 i = 0; i < 8; ++i)
                     {
                         ZoneConfigList[C].RelaysToTrigger[i]
-                                = Convert.ToBoolean(V & iter) ? true : false;
+                                = Convert.ToBoolean(V & iter);
                         iter <<= 1;
                     }
                     ZoneConfigList[C].Rly1T = ZoneConfigList[C].RelaysToTrigger[0];
@@ -698,7 +691,6 @@ namespace LPU_TalteVia_Remote.Forms
         public void Ux_WRITE_MEMMAP_VALUE_CLICKED()
         {
             Object ParamSelection = DGVMemMapItems.CurrentCell?.RowIndex;
-            Int32 WrtResult = 0;
             if (ParamSelection == null)
             {
                 MessageBox.Show("Please select a Parameter to show its value.", "No Parameter selected",
@@ -712,7 +704,7 @@ namespace LPU_TalteVia_Remote.Forms
                     Int32 SelectedCell = GetSel_CELL_RBIx();
                     UInt16 Data = Convert.ToUInt16(TxtboxParamValtoWrite.Text);
                     SerData.ComposeGeneralWriteParamValByteArr(SelectedPrm, SelectedCell, Data);
-                    WrtResult = SerWriteVal(SerData);
+                    SerWriteVal(SerData);
                     Updt_Values_If_Needs_Updt_Elsewhere(SelectedPrm, SelectedCell, Data);
                 }//End If Port is open (We have a connection)
                 else //Connection is closed.

@@ -560,7 +560,7 @@ namespace LPU_TalteVia_Remote.Forms
                     tmp.Append(SerPortCnnToLPU.PortName + " DISCONNECTED. Please reconnect.");
                 }
 
-                tmp.Append(Environment.NewLine ?? "");
+                tmp.Append(Environment.NewLine);
 
                 MultiLinetextBoxDispInfo.AppendText(tmp.ToString());
                 MultiLinetextBoxDispParamValues.AppendText(tmp.ToString());
